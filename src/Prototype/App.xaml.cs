@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace SceneManager
+{
+    public partial class App : Application
+    {
+    }
+}

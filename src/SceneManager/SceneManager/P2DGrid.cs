@@ -1,0 +1,44 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Data;
+using System.Linq;
+using System.Linq.Dynamic;
+using System.Data;
+
+namespace SceneManager
+{
+  public class P2DGrid : DataGridEx
+  {
+    public P2DGrid()
+      : base()
+    {
+      Loaded += new RoutedEventHandler(Grid_Loaded);
+    }
+
+    private void Grid_Loaded(object sender, RoutedEventArgs e)
+    {
+      Columns.Clear();
+      
+      Columns.Add(new DataGridTextColumn() { Binding = new Binding() { Path = new PropertyPath("Id") }, Header = "ID", IsReadOnly = true });
+      Columns.Add(new DataGridTextColumn() { Binding = new Binding() { Path = new PropertyPath("X") }, Header = "X" });
+      Columns.Add(new DataGridTextColumn() { Binding = new Binding() { Path = new PropertyPath("Y") }, Header = "Y" });
+      Columns.Add(new DataGridTextColumn() { Binding = new Binding() { Path = new PropertyPath("P3d") }, Header = "3D point" });
+      Columns.Add(new DataGridTextColumn() { Binding = new Binding() { Path = new PropertyPath("Pict") }, Header = "Picture" });
+
+      this.ContextMenu = new ContextMenu();
+
+      MenuItem f = new MenuItem() { Header = "Projection equations" };
+      f.Click += (sender1, e1) => {
+        if (CurrentItem != null) (Application.Current.MainWindow as MainWindow).CreateNewTab((from t in TableManager.Tables where t.DataTable == DataTable.Projection select t).SingleOrDefault(),
+          "P2d == " + (CurrentItem as Tc_p2d).Id.ToString());
+      };
+      this.ContextMenu.Items.Add(f);
+    }
+
+    public override void LoadData(DatabaseEx Database)
+    {
+      ItemsSource = Database.Tc_p2d.Where(String.IsNullOrEmpty(FilterExpression) ? "Id = Id" : FilterExpression);
+    }
+  }
+}
