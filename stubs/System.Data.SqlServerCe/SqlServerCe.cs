@@ -17,11 +17,6 @@ namespace System.Data.SqlServerCe
         {
             return new SqlCeConnection();
         }
-
-        public override DbCommand CreateCommand()
-        {
-            return new SqlCeCommand();
-        }
     }
 
     public class SqlCeEngine : IDisposable
