@@ -66,8 +66,11 @@ namespace SceneManager
                 {
                     if (Database != null) Database.Dispose();
 
-                    File.Delete(dialog.FileName);
-                    File.Copy(FileName, dialog.FileName);
+                    if (!string.Equals(dialog.FileName, FileName, StringComparison.OrdinalIgnoreCase))
+                    {
+                        File.Delete(dialog.FileName);
+                        File.Copy(FileName, dialog.FileName);
+                    }
 
                     FileName = dialog.FileName;
 
@@ -90,342 +93,363 @@ namespace SceneManager
                 dialog.Filter = "XML Format (.xml)|*.xml";
                 if (dialog.ShowDialog().Value)
                 {
-                    CreateDatabase();
-
-                    SqlCeConnection connection = new SqlCeConnection(GetConnectionString());
-                    connection.Open();
-
-                    SqlCeCommand command = connection.CreateCommand();
-                    command.CommandTimeout = 0;
-
-                    XDocument document = XDocument.Load(dialog.FileName);
-                    XElement xScene = document.Element("scene");
-                    StringBuilder sb = new StringBuilder();
-
-                    command.CommandText = "SET IDENTITY_INSERT [tc_line] ON;";
-                    command.ExecuteNonQuery();
-                    XElement tc_lines = xScene.Element("tc_lines");
-                    foreach (XElement xLine in tc_lines.Elements())
+                    string fileName = FileName;
+                    FileName = Path.GetTempFileName();
+                    SqlCeConnection connection = null;
+                    SqlCeCommand command = null;
+                    try
                     {
-                        sb.Clear();
-                        sb.Append("INSERT INTO [tc_line] ([id], [alpha], [beta], [gama], [r]) VALUES ('");
-                        sb.Append(Escape(xLine.Attribute("id").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xLine.Attribute("alpha").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xLine.Attribute("beta").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xLine.Attribute("gama").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xLine.Attribute("r").Value));
-                        sb.Append("');");
+                        CreateDatabase();
 
-                        command.CommandText = sb.ToString();
+                        connection = new SqlCeConnection(GetConnectionString());
+                        connection.Open();
+
+                        command = connection.CreateCommand();
+                        command.CommandTimeout = 0;
+
+                        XDocument document = XDocument.Load(dialog.FileName);
+                        XElement xScene = document.Element("scene");
+                        StringBuilder sb = new StringBuilder();
+
+                        command.CommandText = "SET IDENTITY_INSERT [tc_line] ON;";
                         command.ExecuteNonQuery();
-                    }
-                    command.CommandText = "SET IDENTITY_INSERT [tc_line] OFF;";
-                    command.ExecuteNonQuery();
+                        XElement tc_lines = xScene.Element("tc_lines");
+                        foreach (XElement xLine in tc_lines.Elements())
+                        {
+                            sb.Clear();
+                            sb.Append("INSERT INTO [tc_line] ([id], [alpha], [beta], [gama], [r]) VALUES ('");
+                            sb.Append(Escape(xLine.Attribute("id").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xLine.Attribute("alpha").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xLine.Attribute("beta").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xLine.Attribute("gama").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xLine.Attribute("r").Value));
+                            sb.Append("');");
 
-                    command.CommandText = "SET IDENTITY_INSERT [tc_camera] ON;";
-                    command.ExecuteNonQuery();
-                    XElement tc_cameras = xScene.Element("tc_cameras");
-                    foreach (XElement xCamera in tc_cameras.Elements())
-                    {
-                        sb.Clear();
-                        sb.Append("INSERT INTO [tc_camera] ([id], [x0], [y0], [c], [wh]) VALUES ('");
-                        sb.Append(Escape(xCamera.Attribute("id").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xCamera.Attribute("x0").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xCamera.Attribute("y0").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xCamera.Attribute("c").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xCamera.Attribute("wh").Value));
-                        sb.Append("');");
-
-                        command.CommandText = sb.ToString();
+                            command.CommandText = sb.ToString();
+                            command.ExecuteNonQuery();
+                        }
+                        command.CommandText = "SET IDENTITY_INSERT [tc_line] OFF;";
                         command.ExecuteNonQuery();
-                    }
-                    command.CommandText = "SET IDENTITY_INSERT [tc_camera] OFF;";
-                    command.ExecuteNonQuery();
 
-                    command.CommandText = "SET IDENTITY_INSERT [tc_distortion8] ON;";
-                    command.ExecuteNonQuery();
-                    XElement tc_distortion8s = xScene.Element("tc_distortion8s");
-                    foreach (XElement xDistortion8 in tc_distortion8s.Elements())
-                    {
-                        sb.Clear();
-                        sb.Append("INSERT INTO [tc_distortion8] ([id], [a1], [a2], [a4], [a6], [a8]) VALUES ('");
-                        sb.Append(Escape(xDistortion8.Attribute("id").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xDistortion8.Attribute("a1").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xDistortion8.Attribute("a2").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xDistortion8.Attribute("a4").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xDistortion8.Attribute("a6").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xDistortion8.Attribute("a8").Value));
-                        sb.Append("');");
-
-                        command.CommandText = sb.ToString();
+                        command.CommandText = "SET IDENTITY_INSERT [tc_camera] ON;";
                         command.ExecuteNonQuery();
-                    }
-                    command.CommandText = "SET IDENTITY_INSERT [tc_distortion8] OFF;";
-                    command.ExecuteNonQuery();
+                        XElement tc_cameras = xScene.Element("tc_cameras");
+                        foreach (XElement xCamera in tc_cameras.Elements())
+                        {
+                            sb.Clear();
+                            sb.Append("INSERT INTO [tc_camera] ([id], [x0], [y0], [c], [wh]) VALUES ('");
+                            sb.Append(Escape(xCamera.Attribute("id").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xCamera.Attribute("x0").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xCamera.Attribute("y0").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xCamera.Attribute("c").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xCamera.Attribute("wh").Value));
+                            sb.Append("');");
 
-                    command.CommandText = "SET IDENTITY_INSERT [tc_p3d] ON;";
-                    command.ExecuteNonQuery();
-                    XElement tc_p3ds = xScene.Element("tc_p3ds");
-                    foreach (XElement xP3d in tc_p3ds.Elements())
-                    {
-                        sb.Clear();
-                        sb.Append("INSERT INTO [tc_p3d] ([id], [x], [y], [z]) VALUES ('");
-                        sb.Append(Escape(xP3d.Attribute("id").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xP3d.Attribute("x").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xP3d.Attribute("y").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xP3d.Attribute("z").Value));
-                        sb.Append("');");
-
-                        command.CommandText = sb.ToString();
+                            command.CommandText = sb.ToString();
+                            command.ExecuteNonQuery();
+                        }
+                        command.CommandText = "SET IDENTITY_INSERT [tc_camera] OFF;";
                         command.ExecuteNonQuery();
-                    }
-                    command.CommandText = "SET IDENTITY_INSERT [tc_p3d] OFF;";
-                    command.ExecuteNonQuery();
 
-                    command.CommandText = "SET IDENTITY_INSERT [tc_view] ON;";
-                    command.ExecuteNonQuery();
-                    XElement tc_views = xScene.Element("tc_views");
-                    foreach (XElement xView in tc_views.Elements())
-                    {
-                        sb.Clear();
-                        sb.Append("INSERT INTO [tc_view] ([id], [x], [y], [z], [omega], [fii], [kappa]) VALUES ('");
-                        sb.Append(Escape(xView.Attribute("id").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xView.Attribute("x").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xView.Attribute("y").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xView.Attribute("z").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xView.Attribute("omega").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xView.Attribute("fii").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xView.Attribute("kappa").Value));
-                        sb.Append("');");
-
-                        command.CommandText = sb.ToString();
+                        command.CommandText = "SET IDENTITY_INSERT [tc_distortion8] ON;";
                         command.ExecuteNonQuery();
-                    }
-                    command.CommandText = "SET IDENTITY_INSERT [tc_view] OFF;";
-                    command.ExecuteNonQuery();
+                        XElement tc_distortion8s = xScene.Element("tc_distortion8s");
+                        foreach (XElement xDistortion8 in tc_distortion8s.Elements())
+                        {
+                            sb.Clear();
+                            sb.Append("INSERT INTO [tc_distortion8] ([id], [a1], [a2], [a4], [a6], [a8]) VALUES ('");
+                            sb.Append(Escape(xDistortion8.Attribute("id").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xDistortion8.Attribute("a1").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xDistortion8.Attribute("a2").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xDistortion8.Attribute("a4").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xDistortion8.Attribute("a6").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xDistortion8.Attribute("a8").Value));
+                            sb.Append("');");
 
-                    command.CommandText = "SET IDENTITY_INSERT [tc_plane] ON;";
-                    command.ExecuteNonQuery();
-                    XElement tc_planes = xScene.Element("tc_planes");
-                    foreach (XElement xPlane in tc_planes.Elements())
-                    {
-                        sb.Clear();
-                        sb.Append("INSERT INTO [tc_plane] ([id], [beta], [gama], [distance]) VALUES ('");
-                        sb.Append(Escape(xPlane.Attribute("id").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xPlane.Attribute("beta").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xPlane.Attribute("gama").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xPlane.Attribute("distance").Value));
-                        sb.Append("');");
-
-                        command.CommandText = sb.ToString();
+                            command.CommandText = sb.ToString();
+                            command.ExecuteNonQuery();
+                        }
+                        command.CommandText = "SET IDENTITY_INSERT [tc_distortion8] OFF;";
                         command.ExecuteNonQuery();
-                    }
-                    command.CommandText = "SET IDENTITY_INSERT [tc_plane] OFF;";
-                    command.ExecuteNonQuery();
 
-                    command.CommandText = "SET IDENTITY_INSERT [tc_pict] ON;";
-                    command.ExecuteNonQuery();
-                    XElement tc_picts = xScene.Element("tc_picts");
-                    foreach (XElement xPict in tc_picts.Elements())
-                    {
-                        sb.Clear();
-                        sb.Append("INSERT INTO [tc_pict] ([id], [image_path], [camera], [view]) VALUES ('");
-                        sb.Append(Escape(xPict.Attribute("id").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xPict.Attribute("image_path").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xPict.Attribute("camera").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xPict.Attribute("view").Value));
-                        sb.Append("');");
-
-                        command.CommandText = sb.ToString();
+                        command.CommandText = "SET IDENTITY_INSERT [tc_p3d] ON;";
                         command.ExecuteNonQuery();
-                    }
-                    command.CommandText = "SET IDENTITY_INSERT [tc_pict] OFF;";
-                    command.ExecuteNonQuery();
+                        XElement tc_p3ds = xScene.Element("tc_p3ds");
+                        foreach (XElement xP3d in tc_p3ds.Elements())
+                        {
+                            sb.Clear();
+                            sb.Append("INSERT INTO [tc_p3d] ([id], [x], [y], [z]) VALUES ('");
+                            sb.Append(Escape(xP3d.Attribute("id").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xP3d.Attribute("x").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xP3d.Attribute("y").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xP3d.Attribute("z").Value));
+                            sb.Append("');");
 
-                    command.CommandText = "SET IDENTITY_INSERT [tc_p3d_plane] ON;";
-                    command.ExecuteNonQuery();
-                    XElement tc_p3d_planes = xScene.Element("tc_p3d_planes");
-                    foreach (XElement xP3dPlane in tc_p3d_planes.Elements())
-                    {
-                        sb.Clear();
-                        sb.Append("INSERT INTO [tc_p3d_plane] ([id], [p3d], [plane]) VALUES ('");
-                        sb.Append(Escape(xP3dPlane.Attribute("id").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xP3dPlane.Attribute("p3d").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xP3dPlane.Attribute("plane").Value));
-                        sb.Append("');");
-
-                        command.CommandText = sb.ToString();
+                            command.CommandText = sb.ToString();
+                            command.ExecuteNonQuery();
+                        }
+                        command.CommandText = "SET IDENTITY_INSERT [tc_p3d] OFF;";
                         command.ExecuteNonQuery();
-                    }
-                    command.CommandText = "SET IDENTITY_INSERT [tc_p3d_plane] OFF;";
-                    command.ExecuteNonQuery();
+
+                        command.CommandText = "SET IDENTITY_INSERT [tc_view] ON;";
+                        command.ExecuteNonQuery();
+                        XElement tc_views = xScene.Element("tc_views");
+                        foreach (XElement xView in tc_views.Elements())
+                        {
+                            sb.Clear();
+                            sb.Append("INSERT INTO [tc_view] ([id], [x], [y], [z], [omega], [fii], [kappa]) VALUES ('");
+                            sb.Append(Escape(xView.Attribute("id").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xView.Attribute("x").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xView.Attribute("y").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xView.Attribute("z").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xView.Attribute("omega").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xView.Attribute("fii").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xView.Attribute("kappa").Value));
+                            sb.Append("');");
+
+                            command.CommandText = sb.ToString();
+                            command.ExecuteNonQuery();
+                        }
+                        command.CommandText = "SET IDENTITY_INSERT [tc_view] OFF;";
+                        command.ExecuteNonQuery();
+
+                        command.CommandText = "SET IDENTITY_INSERT [tc_plane] ON;";
+                        command.ExecuteNonQuery();
+                        XElement tc_planes = xScene.Element("tc_planes");
+                        foreach (XElement xPlane in tc_planes.Elements())
+                        {
+                            sb.Clear();
+                            sb.Append("INSERT INTO [tc_plane] ([id], [beta], [gama], [distance]) VALUES ('");
+                            sb.Append(Escape(xPlane.Attribute("id").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xPlane.Attribute("beta").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xPlane.Attribute("gama").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xPlane.Attribute("distance").Value));
+                            sb.Append("');");
+
+                            command.CommandText = sb.ToString();
+                            command.ExecuteNonQuery();
+                        }
+                        command.CommandText = "SET IDENTITY_INSERT [tc_plane] OFF;";
+                        command.ExecuteNonQuery();
+
+                        command.CommandText = "SET IDENTITY_INSERT [tc_pict] ON;";
+                        command.ExecuteNonQuery();
+                        XElement tc_picts = xScene.Element("tc_picts");
+                        foreach (XElement xPict in tc_picts.Elements())
+                        {
+                            sb.Clear();
+                            sb.Append("INSERT INTO [tc_pict] ([id], [image_path], [camera], [view]) VALUES ('");
+                            sb.Append(Escape(xPict.Attribute("id").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xPict.Attribute("image_path").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xPict.Attribute("camera").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xPict.Attribute("view").Value));
+                            sb.Append("');");
+
+                            command.CommandText = sb.ToString();
+                            command.ExecuteNonQuery();
+                        }
+                        command.CommandText = "SET IDENTITY_INSERT [tc_pict] OFF;";
+                        command.ExecuteNonQuery();
+
+                        command.CommandText = "SET IDENTITY_INSERT [tc_p3d_plane] ON;";
+                        command.ExecuteNonQuery();
+                        XElement tc_p3d_planes = xScene.Element("tc_p3d_planes");
+                        foreach (XElement xP3dPlane in tc_p3d_planes.Elements())
+                        {
+                            sb.Clear();
+                            sb.Append("INSERT INTO [tc_p3d_plane] ([id], [p3d], [plane]) VALUES ('");
+                            sb.Append(Escape(xP3dPlane.Attribute("id").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xP3dPlane.Attribute("p3d").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xP3dPlane.Attribute("plane").Value));
+                            sb.Append("');");
+
+                            command.CommandText = sb.ToString();
+                            command.ExecuteNonQuery();
+                        }
+                        command.CommandText = "SET IDENTITY_INSERT [tc_p3d_plane] OFF;";
+                        command.ExecuteNonQuery();
                     
-                    command.CommandText = "SET IDENTITY_INSERT [tc_p3d_line] ON;";
-                    command.ExecuteNonQuery();
-                    XElement tc_p3d_lines = xScene.Element("tc_p3d_lines");
-                    foreach (XElement xP3dLine in tc_p3d_lines.Elements())
-                    {
-                        sb.Clear();
-                        sb.Append("INSERT INTO [tc_p3d_line] ([id], [p3d], [line]) VALUES ('");
-                        sb.Append(Escape(xP3dLine.Attribute("id").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xP3dLine.Attribute("p3d").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xP3dLine.Attribute("line").Value));
-                        sb.Append("');");
-
-                        command.CommandText = sb.ToString();
+                        command.CommandText = "SET IDENTITY_INSERT [tc_p3d_line] ON;";
                         command.ExecuteNonQuery();
-                    }
-                    command.CommandText = "SET IDENTITY_INSERT [tc_p3d_line] OFF;";
-                    command.ExecuteNonQuery();
+                        XElement tc_p3d_lines = xScene.Element("tc_p3d_lines");
+                        foreach (XElement xP3dLine in tc_p3d_lines.Elements())
+                        {
+                            sb.Clear();
+                            sb.Append("INSERT INTO [tc_p3d_line] ([id], [p3d], [line]) VALUES ('");
+                            sb.Append(Escape(xP3dLine.Attribute("id").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xP3dLine.Attribute("p3d").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xP3dLine.Attribute("line").Value));
+                            sb.Append("');");
 
-                    command.CommandText = "SET IDENTITY_INSERT [tc_p2d] ON;";
-                    command.ExecuteNonQuery();
-                    XElement tc_p2ds = xScene.Element("tc_p2ds");
-                    foreach (XElement xP2d in tc_p2ds.Elements())
-                    {
-                        sb.Clear();
-                        sb.Append("INSERT INTO [tc_p2d] ([id], [x], [y], [pict], [p3d]) VALUES ('");
-                        sb.Append(Escape(xP2d.Attribute("id").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xP2d.Attribute("x").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xP2d.Attribute("y").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xP2d.Attribute("pict").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xP2d.Attribute("p3d").Value));
-                        sb.Append("');");
-
-                        command.CommandText = sb.ToString();
+                            command.CommandText = sb.ToString();
+                            command.ExecuteNonQuery();
+                        }
+                        command.CommandText = "SET IDENTITY_INSERT [tc_p3d_line] OFF;";
                         command.ExecuteNonQuery();
-                    }
-                    command.CommandText = "SET IDENTITY_INSERT [tc_p2d] OFF;";
-                    command.ExecuteNonQuery();
 
-                    command.CommandText = "SET IDENTITY_INSERT [te_distor8] ON;";
-                    command.ExecuteNonQuery();
-                    XElement te_distor8s = xScene.Element("te_distor8s");
-                    foreach (XElement xDistor8 in te_distor8s.Elements())
-                    {
-                        sb.Clear();
-                        sb.Append("INSERT INTO [te_distor8] ([id], [camera], [distortion8]) VALUES ('");
-                        sb.Append(Escape(xDistor8.Attribute("id").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xDistor8.Attribute("camera").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xDistor8.Attribute("distortion8").Value));
-                        sb.Append("');");
-
-                        command.CommandText = sb.ToString();
+                        command.CommandText = "SET IDENTITY_INSERT [tc_p2d] ON;";
                         command.ExecuteNonQuery();
-                    }
-                    command.CommandText = "SET IDENTITY_INSERT [te_distor8] OFF;";
-                    command.ExecuteNonQuery();
+                        XElement tc_p2ds = xScene.Element("tc_p2ds");
+                        foreach (XElement xP2d in tc_p2ds.Elements())
+                        {
+                            sb.Clear();
+                            sb.Append("INSERT INTO [tc_p2d] ([id], [x], [y], [pict], [p3d]) VALUES ('");
+                            sb.Append(Escape(xP2d.Attribute("id").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xP2d.Attribute("x").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xP2d.Attribute("y").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xP2d.Attribute("pict").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xP2d.Attribute("p3d").Value));
+                            sb.Append("');");
 
-                    command.CommandText = "SET IDENTITY_INSERT [te_proj] ON;";
-                    command.ExecuteNonQuery();
-                    XElement te_projs = xScene.Element("te_projs");
-                    foreach (XElement xProj in te_projs.Elements())
-                    {
-                        sb.Clear();
-                        sb.Append("INSERT INTO [te_proj] ([id], [camera], [view], [pict], [p2d], [p3d], [type]) VALUES ('");
-                        sb.Append(Escape(xProj.Attribute("id").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xProj.Attribute("camera").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xProj.Attribute("view").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xProj.Attribute("pict").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xProj.Attribute("p2d").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xProj.Attribute("p3d").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xProj.Attribute("type").Value));
-                        sb.Append("');");
-
-                        command.CommandText = sb.ToString();
+                            command.CommandText = sb.ToString();
+                            command.ExecuteNonQuery();
+                        }
+                        command.CommandText = "SET IDENTITY_INSERT [tc_p2d] OFF;";
                         command.ExecuteNonQuery();
-                    }
-                    command.CommandText = "SET IDENTITY_INSERT [te_proj] OFF;";
-                    command.ExecuteNonQuery();
 
-                    command.CommandText = "SET IDENTITY_INSERT [te_planar] ON;";
-                    command.ExecuteNonQuery();
-                    XElement te_planars = xScene.Element("te_planars");
-                    foreach (XElement xPlanar in te_planars.Elements())
-                    {
-                        sb.Clear();
-                        sb.Append("INSERT INTO [te_planar] ([id], [p3d], [plane]) VALUES ('");
-                        sb.Append(Escape(xPlanar.Attribute("id").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xPlanar.Attribute("p3d").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xPlanar.Attribute("plane").Value));
-                        sb.Append("');");
-
-                        command.CommandText = sb.ToString();
+                        command.CommandText = "SET IDENTITY_INSERT [te_distor8] ON;";
                         command.ExecuteNonQuery();
-                    }
-                    command.CommandText = "SET IDENTITY_INSERT [te_planar] OFF;";
-                    command.ExecuteNonQuery();
+                        XElement te_distor8s = xScene.Element("te_distor8s");
+                        foreach (XElement xDistor8 in te_distor8s.Elements())
+                        {
+                            sb.Clear();
+                            sb.Append("INSERT INTO [te_distor8] ([id], [camera], [distortion8]) VALUES ('");
+                            sb.Append(Escape(xDistor8.Attribute("id").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xDistor8.Attribute("camera").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xDistor8.Attribute("distortion8").Value));
+                            sb.Append("');");
 
-                    command.CommandText = "SET IDENTITY_INSERT [te_linear] ON;";
-                    command.ExecuteNonQuery();
-                    XElement te_linears = xScene.Element("te_linears");
-                    foreach (XElement xLinear in te_linears.Elements())
-                    {
-                        sb.Clear();
-                        sb.Append("INSERT INTO [te_linear] ([id], [p3d], [line], [type]) VALUES ('");
-                        sb.Append(Escape(xLinear.Attribute("id").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xLinear.Attribute("p3d").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xLinear.Attribute("line").Value));
-                        sb.Append("', '");
-                        sb.Append(Escape(xLinear.Attribute("type").Value));
-                        sb.Append("');");
-
-                        command.CommandText = sb.ToString();
+                            command.CommandText = sb.ToString();
+                            command.ExecuteNonQuery();
+                        }
+                        command.CommandText = "SET IDENTITY_INSERT [te_distor8] OFF;";
                         command.ExecuteNonQuery();
-                    }
-                    command.CommandText = "SET IDENTITY_INSERT [te_linear] OFF;";
-                    command.ExecuteNonQuery();
 
-                    command.Dispose();
-                    connection.Close();
+                        command.CommandText = "SET IDENTITY_INSERT [te_proj] ON;";
+                        command.ExecuteNonQuery();
+                        XElement te_projs = xScene.Element("te_projs");
+                        foreach (XElement xProj in te_projs.Elements())
+                        {
+                            sb.Clear();
+                            sb.Append("INSERT INTO [te_proj] ([id], [camera], [view], [pict], [p2d], [p3d], [type]) VALUES ('");
+                            sb.Append(Escape(xProj.Attribute("id").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xProj.Attribute("camera").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xProj.Attribute("view").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xProj.Attribute("pict").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xProj.Attribute("p2d").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xProj.Attribute("p3d").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xProj.Attribute("type").Value));
+                            sb.Append("');");
+
+                            command.CommandText = sb.ToString();
+                            command.ExecuteNonQuery();
+                        }
+                        command.CommandText = "SET IDENTITY_INSERT [te_proj] OFF;";
+                        command.ExecuteNonQuery();
+
+                        command.CommandText = "SET IDENTITY_INSERT [te_planar] ON;";
+                        command.ExecuteNonQuery();
+                        XElement te_planars = xScene.Element("te_planars");
+                        foreach (XElement xPlanar in te_planars.Elements())
+                        {
+                            sb.Clear();
+                            sb.Append("INSERT INTO [te_planar] ([id], [p3d], [plane]) VALUES ('");
+                            sb.Append(Escape(xPlanar.Attribute("id").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xPlanar.Attribute("p3d").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xPlanar.Attribute("plane").Value));
+                            sb.Append("');");
+
+                            command.CommandText = sb.ToString();
+                            command.ExecuteNonQuery();
+                        }
+                        command.CommandText = "SET IDENTITY_INSERT [te_planar] OFF;";
+                        command.ExecuteNonQuery();
+
+                        command.CommandText = "SET IDENTITY_INSERT [te_linear] ON;";
+                        command.ExecuteNonQuery();
+                        XElement te_linears = xScene.Element("te_linears");
+                        foreach (XElement xLinear in te_linears.Elements())
+                        {
+                            sb.Clear();
+                            sb.Append("INSERT INTO [te_linear] ([id], [p3d], [line], [type]) VALUES ('");
+                            sb.Append(Escape(xLinear.Attribute("id").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xLinear.Attribute("p3d").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xLinear.Attribute("line").Value));
+                            sb.Append("', '");
+                            sb.Append(Escape(xLinear.Attribute("type").Value));
+                            sb.Append("');");
+
+                            command.CommandText = sb.ToString();
+                            command.ExecuteNonQuery();
+                        }
+                        command.CommandText = "SET IDENTITY_INSERT [te_linear] OFF;";
+                        command.ExecuteNonQuery();
+
+                        command.Dispose();
+                        connection.Close();
+
+                        File.Copy(FileName, fileName, true);
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message, "Import failed.");
+                        return;
+                    }
+                    finally
+                    {
+                        if (command != null) command.Dispose();
+                        if (connection != null) connection.Close();
+                        File.Delete(FileName);
+                        FileName = fileName;
+                    }
 
                     Connect();
 
@@ -448,7 +472,7 @@ namespace SceneManager
                     Stream output = dialog.OpenFile();
                     using (output)
                     {
-                        StreamWriter file = new StreamWriter(output, Encoding.Default);
+                        StreamWriter file = new StreamWriter(output, Encoding.UTF8);
                         file.WriteLine("<scene>");
 
                         file.WriteLine("  <tc_lines>");
@@ -631,19 +655,24 @@ namespace SceneManager
                 connection.Open();
 
                 SqlCeCommand command = connection.CreateCommand();
-                string[] commands = ScriptManager.CreateDataModel().Split(';');
-
-                foreach (string sql in commands)
+                try
                 {
-                    if (!string.IsNullOrWhiteSpace(sql))
+                    string[] commands = ScriptManager.CreateDataModel().Split(';');
+
+                    foreach (string sql in commands)
                     {
-                        command.CommandText = sql;
-                        command.ExecuteNonQuery();
+                        if (!string.IsNullOrWhiteSpace(sql))
+                        {
+                            command.CommandText = sql;
+                            command.ExecuteNonQuery();
+                        }
                     }
                 }
-
-                command.Dispose();
-                connection.Close();
+                finally
+                {
+                    command.Dispose();
+                    connection.Close();
+                }
             }
         }
 

@@ -112,7 +112,7 @@ namespace SceneManager
         //-- Manipulate the DatGrid Behavior
         void DataGridEx_PreviewKeyDown(object sender, System.Windows.Input.KeyEventArgs e)
         {
-            if (e.Key == Key.Delete)
+            if (e.Key == Key.Delete && !(e.OriginalSource is TextBox))
             {
                 if (MessageBox.Show("Are you sure to delete selected items including all their relations?",
                         "Confirmation", MessageBoxButton.OKCancel, MessageBoxImage.Exclamation, MessageBoxResult.Cancel) == MessageBoxResult.OK)

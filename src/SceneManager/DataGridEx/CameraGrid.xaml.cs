@@ -32,7 +32,7 @@ namespace SceneManager
             MenuItem item = new MenuItem() { Header = "Pictures" };
             item.Click += (sender1, e1) =>
             {
-                if (CurrentItem != null)
+                if (CurrentItem is Tc_camera)
                     (Application.Current.MainWindow as MainWindow).CreateNewTab(TableManager.Tables.Where(t => t.DataTable == DataTable.Picture).SingleOrDefault(), 
                         "Camera == " + (CurrentItem as Tc_camera).Id.ToString());
             };
@@ -41,7 +41,7 @@ namespace SceneManager
             MenuItem item1 = new MenuItem() { Header = "Distortion equations" };
             item1.Click += (sender1, e1) =>
             {
-                if (CurrentItem != null)
+                if (CurrentItem is Tc_camera)
                     (Application.Current.MainWindow as MainWindow).CreateNewTab(TableManager.Tables.Where(t => t.DataTable == DataTable.DistortionEq).SingleOrDefault(),
                         "Camera == " + (CurrentItem as Tc_camera).Id.ToString());
             };
@@ -50,7 +50,7 @@ namespace SceneManager
             MenuItem item2 = new MenuItem() { Header = "Projection equations" };
             item2.Click += (sender1, e1) =>
             {
-                if (CurrentItem != null)
+                if (CurrentItem is Tc_camera)
                     (Application.Current.MainWindow as MainWindow).CreateNewTab(TableManager.Tables.Where(t => t.DataTable == DataTable.Projection).SingleOrDefault(),
                         "Camera == " + (CurrentItem as Tc_camera).Id.ToString());
             };

@@ -31,7 +31,7 @@ namespace SceneManager
             MenuItem item = new MenuItem() { Header = "3D points in line" };
             item.Click += (sender1, e1) =>
             {
-                if (CurrentItem != null)
+                if (CurrentItem is Tc_line)
                     (Application.Current.MainWindow as MainWindow).CreateNewTab(TableManager.Tables.Where(t => t.DataTable == DataTable.P3DLine).SingleOrDefault(), 
                         "Line == " + (CurrentItem as Tc_line).Id.ToString());
             };
@@ -40,7 +40,7 @@ namespace SceneManager
             MenuItem item1 = new MenuItem() { Header = "Linearity equations" };
             item1.Click += (sender1, e1) =>
             {
-                if (CurrentItem != null)
+                if (CurrentItem is Tc_line)
                     (Application.Current.MainWindow as MainWindow).CreateNewTab(TableManager.Tables.Where(t => t.DataTable == DataTable.Linearity).SingleOrDefault(),
                         "Line == " + (CurrentItem as Tc_line).Id.ToString());
             };

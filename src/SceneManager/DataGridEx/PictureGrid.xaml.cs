@@ -31,7 +31,7 @@ namespace SceneManager
             MenuItem item = new MenuItem() { Header = "2D points" };
             item.Click += (sender1, e1) =>
             {
-                if (CurrentItem != null)
+                if (CurrentItem is Tc_pict)
                     (Application.Current.MainWindow as MainWindow).CreateNewTab(TableManager.Tables.Where(t => t.DataTable == DataTable.P2D).SingleOrDefault(),
                         "Pict == " + (CurrentItem as Tc_pict).Id.ToString());
             };
@@ -40,7 +40,7 @@ namespace SceneManager
             MenuItem item1 = new MenuItem() { Header = "Projection equations" };
             item1.Click += (sender1, e1) =>
             {
-                if (CurrentItem != null)
+                if (CurrentItem is Tc_pict)
                     (Application.Current.MainWindow as MainWindow).CreateNewTab(TableManager.Tables.Where(t => t.DataTable == DataTable.Projection).SingleOrDefault(),
                         "Pict == " + (CurrentItem as Tc_pict).Id.ToString());
             };

@@ -34,7 +34,7 @@ namespace SceneManager
             MenuItem item = new MenuItem() { Header = "Pictures" };
             item.Click += (sender1, e1) =>
             {
-                if (CurrentItem != null)
+                if (CurrentItem is Tc_view)
                     (Application.Current.MainWindow as MainWindow).CreateNewTab(TableManager.Tables.Where(t => t.DataTable == DataTable.Picture).SingleOrDefault(), 
                         "View == " + (CurrentItem as Tc_view).Id.ToString());
             };
@@ -43,7 +43,7 @@ namespace SceneManager
             MenuItem item1 = new MenuItem() { Header = "Projection equations" };
             item1.Click += (sender1, e1) =>
             {
-                if (CurrentItem != null)
+                if (CurrentItem is Tc_view)
                     (Application.Current.MainWindow as MainWindow).CreateNewTab(TableManager.Tables.Where(t => t.DataTable == DataTable.Projection).SingleOrDefault(),
                         "View == " + (CurrentItem as Tc_view).Id.ToString());
             };

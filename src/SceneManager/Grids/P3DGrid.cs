@@ -47,7 +47,7 @@ namespace SceneManager
             var item1 = new MenuItem() { Header = "2D points" };
             item1.Click += new RoutedEventHandler((sender1, e1) =>
             {
-                if (this.CurrentItem != null)
+                if (this.CurrentItem is Tc_p3d)
                 {
                     (Application.Current.MainWindow as MainWindow).CreateNewTab(TableManager.Tables.Where(t => t.DataTable == DataTable.P2D).SingleOrDefault(), "P3d == " + (this.CurrentItem as Tc_p3d).Id.ToString());
                 }
@@ -58,7 +58,7 @@ namespace SceneManager
             var item2 = new MenuItem() { Header = "Lines" };
             item2.Click += new RoutedEventHandler((sender1, e1) =>
             {
-                if (this.CurrentItem != null)
+                if (this.CurrentItem is Tc_p3d)
                 {
                     (Application.Current.MainWindow as MainWindow).CreateNewTab(TableManager.Tables.Where(t => t.DataTable == DataTable.P3DLine).SingleOrDefault(), "P3d == " + (this.CurrentItem as Tc_p3d).Id.ToString());
                 }
@@ -69,7 +69,7 @@ namespace SceneManager
             var item3 = new MenuItem() { Header = "Planes" };
             item3.Click += new RoutedEventHandler((sender1, e1) =>
             {
-                if (this.CurrentItem != null)
+                if (this.CurrentItem is Tc_p3d)
                 {
                     (Application.Current.MainWindow as MainWindow).CreateNewTab(TableManager.Tables.Where(t => t.DataTable == DataTable.P3DPlane).SingleOrDefault(), "P3d == " + (this.CurrentItem as Tc_p3d).Id.ToString());
                 }
@@ -80,7 +80,7 @@ namespace SceneManager
             var item4 = new MenuItem() { Header = "Projection equations" };
             item4.Click += new RoutedEventHandler((sender1, e1) =>
             {
-                if (this.CurrentItem != null)
+                if (this.CurrentItem is Tc_p3d)
                 {
                     (Application.Current.MainWindow as MainWindow).CreateNewTab(TableManager.Tables.Where(t => t.DataTable == DataTable.Projection).SingleOrDefault(), "P3d == " + (this.CurrentItem as Tc_p3d).Id.ToString());
                 }
@@ -91,7 +91,7 @@ namespace SceneManager
             var item5 = new MenuItem() { Header = "Planar equations" };
             item5.Click += new RoutedEventHandler((sender1, e1) =>
             {
-                if (this.CurrentItem != null)
+                if (this.CurrentItem is Tc_p3d)
                 {
                     (Application.Current.MainWindow as MainWindow).CreateNewTab(TableManager.Tables.Where(t => t.DataTable == DataTable.Planarity).SingleOrDefault(), "P3d == " + (this.CurrentItem as Tc_p3d).Id.ToString());
                 }
@@ -102,7 +102,7 @@ namespace SceneManager
             var item6 = new MenuItem() { Header = "Linear equations" };
             item6.Click += new RoutedEventHandler((sender1, e1) =>
             {
-                if (this.CurrentItem != null)
+                if (this.CurrentItem is Tc_p3d)
                 {
                     (Application.Current.MainWindow as MainWindow).CreateNewTab(TableManager.Tables.Where(t => t.DataTable == DataTable.Linearity).SingleOrDefault(), "P3d == " + (this.CurrentItem as Tc_p3d).Id.ToString());
                 }

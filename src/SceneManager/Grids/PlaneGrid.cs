@@ -47,7 +47,7 @@ namespace SceneManager
             var item1 = new MenuItem() { Header = "3D points in plane" };
             item1.Click += new RoutedEventHandler((sender1, e1) =>
             {
-                if (this.CurrentItem != null)
+                if (this.CurrentItem is Tc_plane)
                 {
                     (Application.Current.MainWindow as MainWindow).CreateNewTab(TableManager.Tables.Where(t => t.DataTable == DataTable.P3DPlane).SingleOrDefault(), "Plane == " + (this.CurrentItem as Tc_plane).Id.ToString());
                 }
@@ -58,7 +58,7 @@ namespace SceneManager
             var item2 = new MenuItem() { Header = "Planar equations" };
             item2.Click += new RoutedEventHandler((sender1, e1) =>
             {
-                if (this.CurrentItem != null)
+                if (this.CurrentItem is Tc_plane)
                 {
                     (Application.Current.MainWindow as MainWindow).CreateNewTab(TableManager.Tables.Where(t => t.DataTable == DataTable.Planarity).SingleOrDefault(), "Plane == " + (this.CurrentItem as Tc_plane).Id.ToString());
                 }

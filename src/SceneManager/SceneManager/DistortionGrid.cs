@@ -29,7 +29,7 @@ namespace SceneManager
 
       MenuItem f = new MenuItem() { Header = "Distortion equations" };
       f.Click += (sender1, e1) => {
-        if (CurrentItem != null) (Application.Current.MainWindow as MainWindow).CreateNewTab((from t in TableManager.Tables where t.DataTable == DataTable.DistortionEq select t).SingleOrDefault(),
+        if (CurrentItem is Tc_distortion8) (Application.Current.MainWindow as MainWindow).CreateNewTab((from t in TableManager.Tables where t.DataTable == DataTable.DistortionEq select t).SingleOrDefault(),
           "Distortion8 == " + (CurrentItem as Tc_distortion8).Id.ToString());
       };
       this.ContextMenu = new ContextMenu();

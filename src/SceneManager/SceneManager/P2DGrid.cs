@@ -30,7 +30,7 @@ namespace SceneManager
 
       MenuItem f = new MenuItem() { Header = "Projection equations" };
       f.Click += (sender1, e1) => {
-        if (CurrentItem != null) (Application.Current.MainWindow as MainWindow).CreateNewTab((from t in TableManager.Tables where t.DataTable == DataTable.Projection select t).SingleOrDefault(),
+        if (CurrentItem is Tc_p2d) (Application.Current.MainWindow as MainWindow).CreateNewTab((from t in TableManager.Tables where t.DataTable == DataTable.Projection select t).SingleOrDefault(),
           "P2d == " + (CurrentItem as Tc_p2d).Id.ToString());
       };
       this.ContextMenu.Items.Add(f);
