@@ -106,7 +106,7 @@ namespace SceneManager.Tests
         {
             string[] names = ResourceNames();
             Assert.Contains("mainwindow.baml", names);
-            Assert.Contains("scenemanager/filterdialog.baml", names);
+            Assert.Contains("filterdialog.baml", names);
         }
 
         [Fact]
