@@ -30,39 +30,11 @@ namespace SceneManager
             DependencyPropertyChangedEventArgs args)
         {
             DataGridEx _this = (DataGridEx)property;
-            if (_this.filterExpressionChanged != null)
-                _this.filterExpressionChanged(_this, null);
+            if (_this.FilterExpressionChanged != null)
+                _this.FilterExpressionChanged(_this, null);
         }
 
-        event EventHandler filterExpressionChanged;
-        public event EventHandler FilterExpressionChanged
-        {
-            add
-            {
-                EventHandler _d, _d2;
-                _d = filterExpressionChanged;
-
-                do
-                {
-                    _d2 = _d;
-                    _d = System.Threading.Interlocked.CompareExchange<EventHandler>(ref filterExpressionChanged,
-                        (EventHandler)Delegate.Combine(_d2, value), _d);
-                } while ((object)_d != (object)_d2);
-            }
-
-            remove
-            {
-                EventHandler _d, _d2;
-                _d = filterExpressionChanged;
-
-                do
-                {
-                    _d2 = _d;
-                    _d = System.Threading.Interlocked.CompareExchange<EventHandler>(ref filterExpressionChanged,
-                        (EventHandler)Delegate.Remove(_d2, value), _d);
-                } while ((object)_d != (object)_d2);
-            }
-        } 
+        public event EventHandler FilterExpressionChanged;
         #endregion
 
         bool IsLoadedEx = false;
