@@ -27,13 +27,13 @@ namespace SceneManager
       Columns.Add(new DataGridTextColumn() { Binding = new Binding() { Path = new PropertyPath("A6") }, Header = "A6" });
       Columns.Add(new DataGridTextColumn() { Binding = new Binding() { Path = new PropertyPath("A8") }, Header = "A8" });
 
-      MenuItem f = new MenuItem() { Header = "Distortion equations" };
-      f.Click += (sender1, e1) => {
+      MenuItem item = new MenuItem() { Header = "Distortion equations" };
+      item.Click += (sender1, e1) => {
         if (CurrentItem is Tc_distortion8) (Application.Current.MainWindow as MainWindow).CreateNewTab((from t in TableManager.Tables where t.DataTable == DataTable.DistortionEq select t).SingleOrDefault(),
           "Distortion8 == " + (CurrentItem as Tc_distortion8).Id.ToString());
       };
       this.ContextMenu = new ContextMenu();
-      this.ContextMenu.Items.Add(f);
+      this.ContextMenu.Items.Add(item);
     }
 
     public override void LoadData(DatabaseEx Database)

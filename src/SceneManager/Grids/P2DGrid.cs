@@ -28,12 +28,12 @@ namespace SceneManager
 
       this.ContextMenu = new ContextMenu();
 
-      MenuItem f = new MenuItem() { Header = "Projection equations" };
-      f.Click += (sender1, e1) => {
+      MenuItem item = new MenuItem() { Header = "Projection equations" };
+      item.Click += (sender1, e1) => {
         if (CurrentItem is Tc_p2d) (Application.Current.MainWindow as MainWindow).CreateNewTab((from t in TableManager.Tables where t.DataTable == DataTable.Projection select t).SingleOrDefault(),
           "P2d == " + (CurrentItem as Tc_p2d).Id.ToString());
       };
-      this.ContextMenu.Items.Add(f);
+      this.ContextMenu.Items.Add(item);
     }
 
     public override void LoadData(DatabaseEx Database)
